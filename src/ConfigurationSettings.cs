@@ -13,7 +13,7 @@ namespace Outlook.ProfileConfiguration
         /// <summary>
         /// Format string whose {0} is filled with the mailbox identifier for the lookup request.
         /// </summary>
-        internal static readonly String GetMailboxInfoUrl = @"https://admin.example/Api/GetMailboxInfo/{0}";
+        internal static readonly String GetMailboxInfoUrl = Environment.GetEnvironmentVariable("MAILBOX_INFO_URL") ?? @"https://admin.example/Api/GetMailboxInfo/{0}";
 
         /// <summary>
         /// Remove cache from Exchange and Outlook.
