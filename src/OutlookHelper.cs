@@ -59,9 +59,17 @@ namespace Outlook.ProfileConfiguration
             DeleteFiles(Environment.SpecialFolder.LocalApplicationData, "*.ost");
         }
 
+        /// <summary>
+        /// Outlook's folder under the given special folder.
+        /// </summary>
+        internal static string GetOutlookFolder(Environment.SpecialFolder folder)
+        {
+            return Path.Combine(Environment.GetFolderPath(folder), "Microsoft", "Outlook");
+        }
+
         private static void DeleteFiles(Environment.SpecialFolder folder, string pattern)
         {
-            var directory = Path.Combine(Environment.GetFolderPath(folder), "Microsoft", "Outlook");
+            var directory = GetOutlookFolder(folder);
             if (!Directory.Exists(directory)) return;
 
             foreach (var file in Directory.GetFiles(directory, pattern))

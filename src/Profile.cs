@@ -81,7 +81,7 @@ namespace Outlook.ProfileConfiguration
                 }
             }
 
-            var directory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Outlook");
+            var directory = OutlookHelper.GetOutlookFolder(Environment.SpecialFolder.ApplicationData);
             Directory.CreateDirectory(directory);
             var prfPath = Path.Combine(directory, profileName + ".prf");
             File.WriteAllText(prfPath, GetPrf(mailboxInfo, profileName), Encoding.Unicode);
