@@ -60,14 +60,12 @@ namespace Outlook.ProfileConfiguration
                     Properties.Message.Exchange,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Asterisk);
-                // Focus goes to the e-mail box even though the profile name was the field
-                // rejected.
-                this.tbEmailAddress.Focus();
+                this.tbProfileName.Focus();
                 return;
             }
 
-            // Shared by the Next button, the Return key in the e-mail box and the OK button of the
-            // protocol panel, so all three follow the same validation and error handling.
+            // The Return key in the e-mail box and the OK button of the protocol panel call this
+            // handler too, so all three follow the same validation and error handling.
             this.Process();
         }
 
@@ -190,7 +188,7 @@ namespace Outlook.ProfileConfiguration
         {
             if (e.KeyCode==Keys.Return)
             {
-                Process();
+                bConfigure_Click(sender, e);
             }
         }
   
@@ -218,7 +216,7 @@ namespace Outlook.ProfileConfiguration
 
         private void btOkPopSetting_Click(object sender, EventArgs e)
         {
-            this.Process();
+            this.bConfigure_Click(sender, e);
         }
     }
 }

@@ -33,10 +33,11 @@ namespace Outlook.ProfileConfiguration
 
                 var parts = line.Split(new[] { ' ', '\t' });
 
-                if (parts.Length > 0 && parts[0] != "#")
+                if (parts.Length > 0 && !parts[0].StartsWith("#"))
                 {
                     foreach (var part in parts)
                     {
+                        if (part.StartsWith("#")) break;
                         if (part.Equals(hostName, StringComparison.InvariantCultureIgnoreCase))
                             containsHost = true;
                     }

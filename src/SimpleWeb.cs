@@ -82,14 +82,15 @@ namespace Outlook.ProfileConfiguration
 
 			// GetResponse throws a WebException for error status codes, so callers only ever
 			// receive a body from a successful response.
-			HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-			// Decodes using the charset the server declares, falling back to UTF-8 when it is
-			// blank or unknown.
-			Encoding enc = GetEncoding(resp.CharacterSet);
-			Stream stream = resp.GetResponseStream();
-			StreamReader reader = new StreamReader(stream, enc);
-
-			return reader.ReadToEnd();
+			using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+			{
+				// Decodes using the charset the server declares, falling back to UTF-8 when it is
+				// blank or unknown.
+				Encoding enc = GetEncoding(resp.CharacterSet);
+				Stream stream = resp.GetResponseStream();
+				using (StreamReader reader = new StreamReader(stream, enc))
+					return reader.ReadToEnd();
+			}
 		}
 
 		// Performs a Post against the server using post data and full URL parameters in the Dictionary
@@ -158,12 +159,13 @@ namespace Outlook.ProfileConfiguration
 			using (Stream stream = req.GetRequestStream())
 				stream.Write(data, 0, (int)req.ContentLength);
 
-			HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-			Encoding enc = GetEncoding(resp.CharacterSet);
-			Stream respStream = resp.GetResponseStream();
-			StreamReader reader = new StreamReader(respStream, enc);
-
-			return reader.ReadToEnd();
+			using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+			{
+				Encoding enc = GetEncoding(resp.CharacterSet);
+				Stream respStream = resp.GetResponseStream();
+				using (StreamReader reader = new StreamReader(respStream, enc))
+					return reader.ReadToEnd();
+			}
 		}
 
 		// Builds a query string from a Dictionary of key and value pairs.

@@ -1,4 +1,6 @@
-using System.Globalization;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -42,10 +44,42 @@ namespace Outlook.ProfileConfiguration.Tests
             }
         }
 
+        [Fact]
+        public void ReturnKeyAndProtocolOkCheckTheProfileNameFirst()
+        {
+            using (var form = new ApplicationForm())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                var shown = new List<string>();
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                var email = form.Controls.Find("tbEmailAddress", true)[0];
+                form.Controls.Find("tbProfileName", true)[0].Text = " ";
+                email.Text = "jane@example.com";
+
+                Raise(email, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Raise(form.Controls.Find("btOkPopSetting", true)[0], "OnClick", EventArgs.Empty);
+
+                Assert.Equal(new[] { Properties.Message.InvalidProfileName, Properties.Message.InvalidProfileName }, shown);
+            }
+        }
+
         private static void Click(LinkLabel link)
         {
-            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+            Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+        }
+
+        private static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null)
+                .Invoke(control, new object[] { args });
         }
     }
 }
