@@ -33,7 +33,7 @@ namespace Outlook.ProfileConfiguration
 
                 var parts = line.Split(new[] { ' ', '\t' });
 
-                if (parts.Length > 0 && !parts[0].StartsWith("#"))
+                if (parts.Length > 0 && parts[0] != "#")
                 {
                     foreach (var part in parts)
                     {
