@@ -18,7 +18,7 @@ namespace Outlook.ProfileConfiguration
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::Outlook.ProfileConfiguration.ApplicationForm));
 			this.pictureLogo = new global::System.Windows.Forms.PictureBox();
 			this.lbLanguage = new global::System.Windows.Forms.LinkLabel();
-			this.panelnformation = new global::System.Windows.Forms.Panel();
+			this.panelInformation = new global::System.Windows.Forms.Panel();
 			this.bConfigure = new global::System.Windows.Forms.Button();
 			this.tbProfileName = new global::System.Windows.Forms.TextBox();
 			this.label3 = new global::System.Windows.Forms.Label();
@@ -29,7 +29,7 @@ namespace Outlook.ProfileConfiguration
 			this.cbPopProtocol = new global::System.Windows.Forms.ComboBox();
 			this.lblPopProtocol = new global::System.Windows.Forms.Label();
 			((global::System.ComponentModel.ISupportInitialize)(this.pictureLogo)).BeginInit();
-			this.panelnformation.SuspendLayout();
+			this.panelInformation.SuspendLayout();
 			this.panelPop3ImapSettings.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -59,17 +59,17 @@ namespace Outlook.ProfileConfiguration
 			this.lbLanguage.VisitedLinkColor = global::System.Drawing.SystemColors.ControlText;
 			this.lbLanguage.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
 			// 
-			// panelnformation
+			// panelInformation
 			// 
-			this.panelnformation.Controls.Add(this.bConfigure);
-			this.panelnformation.Controls.Add(this.tbProfileName);
-			this.panelnformation.Controls.Add(this.label3);
-			this.panelnformation.Controls.Add(this.tbEmailAddress);
-			this.panelnformation.Controls.Add(this.label1);
-			this.panelnformation.Location = new global::System.Drawing.Point(18, 70);
-			this.panelnformation.Name = "panelnformation";
-			this.panelnformation.Size = new global::System.Drawing.Size(366, 93);
-			this.panelnformation.TabIndex = 5;
+			this.panelInformation.Controls.Add(this.bConfigure);
+			this.panelInformation.Controls.Add(this.tbProfileName);
+			this.panelInformation.Controls.Add(this.label3);
+			this.panelInformation.Controls.Add(this.tbEmailAddress);
+			this.panelInformation.Controls.Add(this.label1);
+			this.panelInformation.Location = new global::System.Drawing.Point(18, 70);
+			this.panelInformation.Name = "panelInformation";
+			this.panelInformation.Size = new global::System.Drawing.Size(366, 93);
+			this.panelInformation.TabIndex = 5;
 			// 
 			// bConfigure
 			// 
@@ -170,7 +170,7 @@ namespace Outlook.ProfileConfiguration
 			this.Controls.Add(this.lbLanguage);
 			this.Controls.Add(this.pictureLogo);
 			this.Controls.Add(this.panelPop3ImapSettings);
-			this.Controls.Add(this.panelnformation);
+			this.Controls.Add(this.panelInformation);
 			this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((global::System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
@@ -180,8 +180,8 @@ namespace Outlook.ProfileConfiguration
 			this.Text = "Outlook Profile Configuration";
 			this.Load += new global::System.EventHandler(this.ApplicationForm_Load);
 			((global::System.ComponentModel.ISupportInitialize)(this.pictureLogo)).EndInit();
-			this.panelnformation.ResumeLayout(false);
-			this.panelnformation.PerformLayout();
+			this.panelInformation.ResumeLayout(false);
+			this.panelInformation.PerformLayout();
 			this.panelPop3ImapSettings.ResumeLayout(false);
 			this.panelPop3ImapSettings.PerformLayout();
 			this.ResumeLayout(false);
@@ -191,7 +191,7 @@ namespace Outlook.ProfileConfiguration
 		private global::System.ComponentModel.IContainer components = null;
 		private global::System.Windows.Forms.PictureBox pictureLogo;
 		private global::System.Windows.Forms.LinkLabel lbLanguage;
-		private global::System.Windows.Forms.Panel panelnformation;
+		private global::System.Windows.Forms.Panel panelInformation;
 		private global::System.Windows.Forms.Button bConfigure;
 		private global::System.Windows.Forms.TextBox tbProfileName;
 		private global::System.Windows.Forms.Label label3;

@@ -106,7 +106,7 @@ namespace Outlook.ProfileConfiguration
                 if (ex.Message.Contains("rename"))
                 {
                     this.panelPop3ImapSettings.Hide();
-                    this.panelnformation.Visible = true;
+                    this.panelInformation.Visible = true;
                 }
 
             }
@@ -156,7 +156,7 @@ namespace Outlook.ProfileConfiguration
                     }
                     else
                     {
-                        this.panelnformation.Hide();
+                        this.panelInformation.Hide();
                         this.panelPop3ImapSettings.Visible = true;
                     }
                 }
