@@ -57,7 +57,7 @@ namespace Outlook.ProfileConfiguration
 			this.lbLanguage.Text = "Français";
 			this.lbLanguage.TextAlign = global::System.Drawing.ContentAlignment.TopRight;
 			this.lbLanguage.VisitedLinkColor = global::System.Drawing.SystemColors.ControlText;
-			this.lbLanguage.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.lbLanguage.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lbLanguage_LinkClicked);
 			// 
 			// panelInformation
 			// 

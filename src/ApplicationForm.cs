@@ -192,7 +192,7 @@ namespace Outlook.ProfileConfiguration
             }
         }
   
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lbLanguage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.tbEmailAddress.Focus();
             // The tag holds the culture name to switch to; after the switch the resources supply
