@@ -21,9 +21,9 @@ namespace Outlook.ProfileConfiguration
 			this.panelInformation = new global::System.Windows.Forms.Panel();
 			this.bConfigure = new global::System.Windows.Forms.Button();
 			this.tbProfileName = new global::System.Windows.Forms.TextBox();
-			this.label3 = new global::System.Windows.Forms.Label();
+			this.lblProfileName = new global::System.Windows.Forms.Label();
 			this.tbEmailAddress = new global::System.Windows.Forms.TextBox();
-			this.label1 = new global::System.Windows.Forms.Label();
+			this.lblEmailAddress = new global::System.Windows.Forms.Label();
 			this.panelPop3ImapSettings = new global::System.Windows.Forms.Panel();
 			this.btOkPopSetting = new global::System.Windows.Forms.Button();
 			this.cbPopProtocol = new global::System.Windows.Forms.ComboBox();
@@ -63,9 +63,9 @@ namespace Outlook.ProfileConfiguration
 			// 
 			this.panelInformation.Controls.Add(this.bConfigure);
 			this.panelInformation.Controls.Add(this.tbProfileName);
-			this.panelInformation.Controls.Add(this.label3);
+			this.panelInformation.Controls.Add(this.lblProfileName);
 			this.panelInformation.Controls.Add(this.tbEmailAddress);
-			this.panelInformation.Controls.Add(this.label1);
+			this.panelInformation.Controls.Add(this.lblEmailAddress);
 			this.panelInformation.Location = new global::System.Drawing.Point(18, 70);
 			this.panelInformation.Name = "panelInformation";
 			this.panelInformation.Size = new global::System.Drawing.Size(366, 93);
@@ -89,15 +89,15 @@ namespace Outlook.ProfileConfiguration
 			this.tbProfileName.Size = new global::System.Drawing.Size(228, 20);
 			this.tbProfileName.TabIndex = 5;
 			// 
-			// label3
+			// lblProfileName
 			// 
-			this.label3.AutoSize = true;
-			this.label3.Font = new global::System.Drawing.Font("Microsoft Sans Serif", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label3.Location = new global::System.Drawing.Point(4, 17);
-			this.label3.Name = "label3";
-			this.label3.Size = new global::System.Drawing.Size(110, 13);
-			this.label3.TabIndex = 4;
-			this.label3.Text = "Outlook Profile Name:";
+			this.lblProfileName.AutoSize = true;
+			this.lblProfileName.Font = new global::System.Drawing.Font("Microsoft Sans Serif", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblProfileName.Location = new global::System.Drawing.Point(4, 17);
+			this.lblProfileName.Name = "lblProfileName";
+			this.lblProfileName.Size = new global::System.Drawing.Size(110, 13);
+			this.lblProfileName.TabIndex = 4;
+			this.lblProfileName.Text = "Outlook Profile Name:";
 			// 
 			// tbEmailAddress
 			// 
@@ -108,15 +108,15 @@ namespace Outlook.ProfileConfiguration
 			this.tbEmailAddress.TabIndex = 7;
 			this.tbEmailAddress.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.tbEmailAddress_KeyDown);
 			// 
-			// label1
+			// lblEmailAddress
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Font = new global::System.Drawing.Font("Microsoft Sans Serif", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label1.Location = new global::System.Drawing.Point(4, 43);
-			this.label1.Name = "label1";
-			this.label1.Size = new global::System.Drawing.Size(76, 13);
-			this.label1.TabIndex = 6;
-			this.label1.Text = "Email Address:";
+			this.lblEmailAddress.AutoSize = true;
+			this.lblEmailAddress.Font = new global::System.Drawing.Font("Microsoft Sans Serif", 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblEmailAddress.Location = new global::System.Drawing.Point(4, 43);
+			this.lblEmailAddress.Name = "lblEmailAddress";
+			this.lblEmailAddress.Size = new global::System.Drawing.Size(76, 13);
+			this.lblEmailAddress.TabIndex = 6;
+			this.lblEmailAddress.Text = "Email Address:";
 			// 
 			// panelPop3ImapSettings
 			// 
@@ -194,9 +194,9 @@ namespace Outlook.ProfileConfiguration
 		private global::System.Windows.Forms.Panel panelInformation;
 		private global::System.Windows.Forms.Button bConfigure;
 		private global::System.Windows.Forms.TextBox tbProfileName;
-		private global::System.Windows.Forms.Label label3;
+		private global::System.Windows.Forms.Label lblProfileName;
 		private global::System.Windows.Forms.TextBox tbEmailAddress;
-		private global::System.Windows.Forms.Label label1;
+		private global::System.Windows.Forms.Label lblEmailAddress;
 		private global::System.Windows.Forms.Panel panelPop3ImapSettings;
 		private global::System.Windows.Forms.ComboBox cbPopProtocol;
 		private global::System.Windows.Forms.Label lblPopProtocol;

@@ -208,8 +208,8 @@ namespace Outlook.ProfileConfiguration
             this.lbLanguage.Tag = Properties.Application.lbLanguageTag;
             this.lbLanguage.Text = Properties.Application.lbLanguageText;
 
-            this.label1.Text = Properties.Application.label1;
-            this.label3.Text = Properties.Application.label3;
+            this.lblEmailAddress.Text = Properties.Application.lblEmailAddress;
+            this.lblProfileName.Text = Properties.Application.lblProfileName;
             this.bConfigure.Text = Properties.Application.bConfigure;
             this.lblPopProtocol.Text = Properties.Application.lblPopProtocol;
         }

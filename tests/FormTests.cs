@@ -27,14 +27,14 @@ namespace Outlook.ProfileConfiguration.Tests
                     Click(link);
                     Assert.Equal("Configuration du profil Outlook", form.Text);
                     Assert.Equal("English", link.Text);
-                    Assert.Equal("Nom du profil Outlook :", Find("label3").Text);
-                    Assert.Equal("Adresse e-mail :", Find("label1").Text);
+                    Assert.Equal("Nom du profil Outlook :", Find("lblProfileName").Text);
+                    Assert.Equal("Adresse e-mail :", Find("lblEmailAddress").Text);
                     Assert.Equal("Suivant", Find("bConfigure").Text);
 
                     Click(link);
                     Assert.Equal("Outlook Profile Configuration", form.Text);
                     Assert.Equal("Français", link.Text);
-                    Assert.Equal("Outlook Profile Name:", Find("label3").Text);
+                    Assert.Equal("Outlook Profile Name:", Find("lblProfileName").Text);
                     Assert.Equal("Next", Find("bConfigure").Text);
                 }
             }

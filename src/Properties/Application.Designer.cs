@@ -48,15 +48,15 @@ namespace Outlook.ProfileConfiguration.Properties {
             }
         }
         
-        internal static string label1 {
+        internal static string lblEmailAddress {
             get {
-                return ResourceManager.GetString("label1", resourceCulture);
+                return ResourceManager.GetString("lblEmailAddress", resourceCulture);
             }
         }
         
-        internal static string label3 {
+        internal static string lblProfileName {
             get {
-                return ResourceManager.GetString("label3", resourceCulture);
+                return ResourceManager.GetString("lblProfileName", resourceCulture);
             }
         }
         
