@@ -80,17 +80,7 @@ namespace Outlook.ProfileConfiguration
 			if (credentials != null)
 				req.Credentials = credentials;
 
-			// GetResponse throws a WebException for error status codes, so callers only ever
-			// receive a body from a successful response.
-			using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
-			{
-				// Decodes using the charset the server declares, falling back to UTF-8 when it is
-				// blank or unknown.
-				Encoding enc = GetEncoding(resp.CharacterSet);
-				Stream stream = resp.GetResponseStream();
-				using (StreamReader reader = new StreamReader(stream, enc))
-					return reader.ReadToEnd();
-			}
+			return ReadResponse(req);
 		}
 
 		// Performs a Post against the server using post data and full URL parameters in the Dictionary
@@ -159,11 +149,21 @@ namespace Outlook.ProfileConfiguration
 			using (Stream stream = req.GetRequestStream())
 				stream.Write(data, 0, (int)req.ContentLength);
 
+			return ReadResponse(req);
+		}
+
+		// Reads the whole body of the response to a sent request, closing the response.
+		private static string ReadResponse(WebRequest req)
+		{
+			// GetResponse throws a WebException for error status codes, so callers only ever
+			// receive a body from a successful response.
 			using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
 			{
+				// Decodes using the charset the server declares, falling back to UTF-8 when it is
+				// blank or unknown.
 				Encoding enc = GetEncoding(resp.CharacterSet);
-				Stream respStream = resp.GetResponseStream();
-				using (StreamReader reader = new StreamReader(respStream, enc))
+				Stream stream = resp.GetResponseStream();
+				using (StreamReader reader = new StreamReader(stream, enc))
 					return reader.ReadToEnd();
 			}
 		}
